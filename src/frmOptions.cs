@@ -700,26 +700,28 @@ namespace Coordinator
 			{
 				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, rect);
 					// DrawFocusRectangle only draws when the item has focus, so calling it in both
 					// branches is harmless.
 					e.DrawFocusRectangle();
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Window)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Window, rect);
 					e.DrawFocusRectangle();
 				}
 
 				// The 2 px pen is centred on the edge of rc, and the fill below covers its inner
 				// half, so a 1 px black frame stays around each swatch.
-				e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 2), rc);
+				using (Pen pen = new Pen(Color.Black, 2))
+					e.Graphics.DrawRectangle(pen, rc);
 
 				SolidBrush brush;
 				// The item is a KnownColor, so ToString gives its enum name and Color.FromName
 				// resolves that name back to the same colour.
 				brush = new SolidBrush(Color.FromName(((ComboBox)sender).Items[e.Index].ToString()));
 				g.FillRectangle(brush, rc);
+				brush.Dispose();
 			}
 		}
 
@@ -733,16 +735,16 @@ namespace Coordinator
 			{
 				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, rect);
 					e.DrawFocusRectangle();
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Window)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Window, rect);
 					e.DrawFocusRectangle();
 				}
 
-				Pen pen = new Pen(new SolidBrush(Color.Black), 2);
+				Pen pen = new Pen(Color.Black, 2);
 				// The case labels must match the item strings in the designer list exactly; an
 				// unmatched item keeps the pen's default solid style.
 				switch (((ComboBox)sender).Items[e.Index].ToString())
@@ -765,6 +767,7 @@ namespace Coordinator
 				}
 
 				g.DrawLine(pen, rect.X + 2, rect.Y + 0.5F * rect.Height, rect.X + rect.Width - 2, rect.Y + 0.5F * rect.Height);
+				pen.Dispose();
 			}
 		}
 
@@ -778,16 +781,16 @@ namespace Coordinator
 			{
 				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, rect);
 					e.DrawFocusRectangle();
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Window)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Window, rect);
 					e.DrawFocusRectangle();
 				}
 
-				Pen pen = new Pen(new SolidBrush(Color.Black), 6);
+				Pen pen = new Pen(Color.Black, 6);
 				// An unmatched style name leaves the pen as one solid 6 px band, the same as
 				// Single.
 				switch (((ComboBox)sender).Items[e.Index].ToString())
@@ -815,6 +818,7 @@ namespace Coordinator
 				}
 
 				g.DrawLine(pen, rect.X + 2, rect.Y + 0.5F * rect.Height, rect.X + rect.Width - 2, rect.Y + 0.5F * rect.Height);
+				pen.Dispose();
 			}
 		}
 
@@ -868,12 +872,12 @@ namespace Coordinator
 
 				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)), rect);
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, rect);
 					e.DrawFocusRectangle();
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.White)), rect);
+					e.Graphics.FillRectangle(Brushes.White, rect);
 					e.DrawFocusRectangle();
 				}
 
@@ -1059,10 +1063,13 @@ namespace Coordinator
 				}
 				// The preview uses the grid colour combo's current text rather than the saved
 				// setting, so it follows the choice before OK is pressed.
-				e.Graphics.DrawLines(new Pen(Color.FromName(cmbGridColor.Text)), px);
-				e.Graphics.DrawLines(new Pen(Color.FromName(cmbGridColor.Text)), py);
+				using (Pen pen = new Pen(Color.FromName(cmbGridColor.Text)))
+				{
+					e.Graphics.DrawLines(pen, px);
+					e.Graphics.DrawLines(pen, py);
+				}
 
-				e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rc);
+				e.Graphics.DrawRectangle(Pens.Black, rc);
 			}
 		}
 

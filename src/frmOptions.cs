@@ -27,10 +27,10 @@ namespace Coordinator
 		private System.Windows.Forms.ComboBox cmbGridStyle;
 		private System.Windows.Forms.ComboBox cmbGridDashed;
 		private System.Windows.Forms.ComboBox cmbGridColor;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label lblGridWeight;
+		private System.Windows.Forms.Label lblGridStyle;
+		private System.Windows.Forms.Label lblGridDashed;
+		private System.Windows.Forms.Label lblGridColor;
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Button btnOk;
 		private System.Windows.Forms.ComboBox cmbLineTextColor;
@@ -92,12 +92,12 @@ namespace Coordinator
 			this.cmbGridDashed = new System.Windows.Forms.ComboBox();
 			this.cmbLineColor = new System.Windows.Forms.ComboBox();
 			this.cmbGridColor = new System.Windows.Forms.ComboBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lblGridWeight = new System.Windows.Forms.Label();
 			this.lblLineColor = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
+			this.lblGridStyle = new System.Windows.Forms.Label();
 			this.udLineWeight = new System.Windows.Forms.NumericUpDown();
-			this.label3 = new System.Windows.Forms.Label();
-			this.label4 = new System.Windows.Forms.Label();
+			this.lblGridDashed = new System.Windows.Forms.Label();
+			this.lblGridColor = new System.Windows.Forms.Label();
 			this.lblLineDashed = new System.Windows.Forms.Label();
 			this.lblLineStyle = new System.Windows.Forms.Label();
 			this.cmbLineStyle = new System.Windows.Forms.ComboBox();
@@ -152,12 +152,12 @@ namespace Coordinator
 			this.tabColorsAndLines.Controls.Add(this.cmbGridDashed);
 			this.tabColorsAndLines.Controls.Add(this.cmbLineColor);
 			this.tabColorsAndLines.Controls.Add(this.cmbGridColor);
-			this.tabColorsAndLines.Controls.Add(this.label1);
+			this.tabColorsAndLines.Controls.Add(this.lblGridWeight);
 			this.tabColorsAndLines.Controls.Add(this.lblLineColor);
-			this.tabColorsAndLines.Controls.Add(this.label2);
+			this.tabColorsAndLines.Controls.Add(this.lblGridStyle);
 			this.tabColorsAndLines.Controls.Add(this.udLineWeight);
-			this.tabColorsAndLines.Controls.Add(this.label3);
-			this.tabColorsAndLines.Controls.Add(this.label4);
+			this.tabColorsAndLines.Controls.Add(this.lblGridDashed);
+			this.tabColorsAndLines.Controls.Add(this.lblGridColor);
 			this.tabColorsAndLines.Controls.Add(this.lblLineDashed);
 			this.tabColorsAndLines.Controls.Add(this.lblLineStyle);
 			this.tabColorsAndLines.Controls.Add(this.cmbLineStyle);
@@ -341,14 +341,14 @@ namespace Coordinator
 			this.cmbGridColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbColor_DrawItem);
 			this.cmbGridColor.SelectedValueChanged += new System.EventHandler(this.cmbGridColor_SelectedValueChanged);
 			// 
-			// label1
+			// lblGridWeight
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(229, 153);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(44, 13);
-			this.label1.TabIndex = 16;
-			this.label1.Text = "Weight:";
+			this.lblGridWeight.AutoSize = true;
+			this.lblGridWeight.Location = new System.Drawing.Point(229, 153);
+			this.lblGridWeight.Name = "lblGridWeight";
+			this.lblGridWeight.Size = new System.Drawing.Size(44, 13);
+			this.lblGridWeight.TabIndex = 16;
+			this.lblGridWeight.Text = "Weight:";
 			// 
 			// lblLineColor
 			// 
@@ -359,14 +359,14 @@ namespace Coordinator
 			this.lblLineColor.TabIndex = 1;
 			this.lblLineColor.Text = "Color:";
 			// 
-			// label2
+			// lblGridStyle
 			// 
-			this.label2.AutoSize = true;
-			this.label2.Location = new System.Drawing.Point(229, 126);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(33, 13);
-			this.label2.TabIndex = 12;
-			this.label2.Text = "Style:";
+			this.lblGridStyle.AutoSize = true;
+			this.lblGridStyle.Location = new System.Drawing.Point(229, 126);
+			this.lblGridStyle.Name = "lblGridStyle";
+			this.lblGridStyle.Size = new System.Drawing.Size(33, 13);
+			this.lblGridStyle.TabIndex = 12;
+			this.lblGridStyle.Text = "Style:";
 			// 
 			// udLineWeight
 			// 
@@ -396,23 +396,23 @@ namespace Coordinator
             0,
             0});
 			// 
-			// label3
+			// lblGridDashed
 			// 
-			this.label3.AutoSize = true;
-			this.label3.Location = new System.Drawing.Point(21, 153);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(47, 13);
-			this.label3.TabIndex = 14;
-			this.label3.Text = "Dashed:";
+			this.lblGridDashed.AutoSize = true;
+			this.lblGridDashed.Location = new System.Drawing.Point(21, 153);
+			this.lblGridDashed.Name = "lblGridDashed";
+			this.lblGridDashed.Size = new System.Drawing.Size(47, 13);
+			this.lblGridDashed.TabIndex = 14;
+			this.lblGridDashed.Text = "Dashed:";
 			// 
-			// label4
+			// lblGridColor
 			// 
-			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(21, 126);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(34, 13);
-			this.label4.TabIndex = 10;
-			this.label4.Text = "Color:";
+			this.lblGridColor.AutoSize = true;
+			this.lblGridColor.Location = new System.Drawing.Point(21, 126);
+			this.lblGridColor.Name = "lblGridColor";
+			this.lblGridColor.Size = new System.Drawing.Size(34, 13);
+			this.lblGridColor.TabIndex = 10;
+			this.lblGridColor.Text = "Color:";
 			// 
 			// lblLineDashed
 			// 

@@ -642,14 +642,11 @@ namespace Coordinator
 			//
 			InitializeComponent();
 
-			string[] colors = Enum.GetNames(typeof(KnownColor));
-			KnownColor color;
-			foreach (string colorname in colors)
+			foreach (KnownColor color in Enum.GetValues(typeof(KnownColor)))
 			{
-				color = (KnownColor)Enum.Parse(typeof(KnownColor), colorname);
-				// Only KnownColor values above 27 are added to the colour lists; every lower value
-				// is left out of all five lists.
-				if ((int)color > 27)
+				// Only KnownColor values after Transparent are added to the colour lists; the
+				// system colours before it, and Transparent itself, are left out of all five lists.
+				if (color > KnownColor.Transparent)
 				{
 					cmbLineColor.Items.Add(color);
 					cmbGridColor.Items.Add(color);

@@ -110,7 +110,7 @@ namespace Coordinator.Tests
 				{
 					ComboBox list = Find<ComboBox>(form, name);
 					Assert.Equal(KnownColor.AliceBlue, list.Items[0]);
-					Assert.Equal(Enum.GetValues(typeof(KnownColor)).Length - 27, list.Items.Count);
+					Assert.Equal(Enum.GetValues(typeof(KnownColor)).Length - (int)KnownColor.Transparent, list.Items.Count);
 				}
 			}
 		}

@@ -684,9 +684,8 @@ namespace Coordinator
 		//This draws the colors in the color combo boxes.
 		private void cmbColor_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			Graphics g = e.Graphics;
 			Rectangle rect = e.Bounds;
-			Rectangle rc = new Rectangle(rect.X, rect.Y, rect.Width, rect.Height);
+			Rectangle rc = rect;
 			// The 2 px inset keeps the highlight or window background visible around the swatch,
 			// which shows which item is selected.
 			rc.Inflate(-2, -2);
@@ -713,19 +712,16 @@ namespace Coordinator
 				using (Pen pen = new Pen(Color.Black, 2))
 					e.Graphics.DrawRectangle(pen, rc);
 
-				SolidBrush brush;
 				// The item is a KnownColor, so ToString gives its enum name and Color.FromName
 				// resolves that name back to the same colour.
-				brush = new SolidBrush(Color.FromName(((ComboBox)sender).Items[e.Index].ToString()));
-				g.FillRectangle(brush, rc);
-				brush.Dispose();
+				using (SolidBrush brush = new SolidBrush(Color.FromName(((ComboBox)sender).Items[e.Index].ToString())))
+					e.Graphics.FillRectangle(brush, rc);
 			}
 		}
 
 		//This draws the example dashed lines in the dashed combo boxes.
 		private void cmbDashed_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			Graphics g = e.Graphics;
 			Rectangle rect = e.Bounds;
 
 			if (e.Index >= 0)
@@ -763,7 +759,7 @@ namespace Coordinator
 						break;
 				}
 
-				g.DrawLine(pen, rect.X + 2, rect.Y + 0.5F * rect.Height, rect.X + rect.Width - 2, rect.Y + 0.5F * rect.Height);
+				e.Graphics.DrawLine(pen, rect.X + 2, rect.Y + 0.5F * rect.Height, rect.X + rect.Width - 2, rect.Y + 0.5F * rect.Height);
 				pen.Dispose();
 			}
 		}
@@ -771,7 +767,6 @@ namespace Coordinator
 		//This draws the example lines in the style combo boxes.
 		private void cmbStyle_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			Graphics g = e.Graphics;
 			Rectangle rect = e.Bounds;
 
 			if (e.Index >= 0)
@@ -814,7 +809,7 @@ namespace Coordinator
 						break;
 				}
 
-				g.DrawLine(pen, rect.X + 2, rect.Y + 0.5F * rect.Height, rect.X + rect.Width - 2, rect.Y + 0.5F * rect.Height);
+				e.Graphics.DrawLine(pen, rect.X + 2, rect.Y + 0.5F * rect.Height, rect.X + rect.Width - 2, rect.Y + 0.5F * rect.Height);
 				pen.Dispose();
 			}
 		}
@@ -857,7 +852,6 @@ namespace Coordinator
 
 		private void cmbGridPrecision_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			Graphics g = e.Graphics;
 			Rectangle rect = e.Bounds;
 			Rectangle rc = new Rectangle(rect.X, rect.Y + 1, rect.Width - 2, rect.Height - 2);
 
@@ -1018,7 +1012,7 @@ namespace Coordinator
 					break;
 				// "Every unit" and any unmatched text both fall through to the 3 px spacing.
 				default:
-					px = new Point[(int)(4 * rc.Width / 3) - 1];
+					px = new Point[(4 * rc.Width / 3) - 1];
 					for (int i = 0; i < px.Length; i++)
 					{
 						switch (i % 4)
@@ -1037,7 +1031,7 @@ namespace Coordinator
 							break;
 						}
 					}
-					py = new Point[(int)(4 * rc.Height / 3) - 1];
+					py = new Point[(4 * rc.Height / 3) - 1];
 					for (int i = 0; i < py.Length; i++)
 					{
 						switch (i % 4)
